@@ -1,0 +1,4 @@
+namespace SASRegistryRebuildTool.My {
+    public partial class MyApplication {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SASRegistryRebuildTool.My {
+	
+	
+	public partial class MyApplication {
+	}
+}
