@@ -53,6 +53,11 @@ namespace SASRegistryRebuildTool
 			SASRegDBGetKeyValue(HKLM, SASRegKey, "DefaultRoot", ref strSASRootDir);
 		}
 
+		void SASRegDBGetKeyValue(string strRoot, string strKey, string strValueName, ref string strValue)
+		{
+			strValue = Conversions.ToString(Microsoft.Win32.Registry.GetValue(strRoot + "\\" + strKey, strValueName, null));
+		}
+
 
 		void buildSASJobs()
 		{

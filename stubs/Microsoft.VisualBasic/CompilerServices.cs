@@ -1,0 +1,55 @@
+// Stand-in for the Microsoft.VisualBasic runtime under Mono: the CompilerServices members the tool calls.
+using System;
+
+namespace Microsoft.VisualBasic.CompilerServices
+{
+	public static class Conversions
+	{
+		public static string ToString(object Value)
+		{
+			return Value == null ? null : Value.ToString();
+		}
+	}
+
+	public static class Operators
+	{
+		// VB's & on two objects: their string forms joined, Nothing counting as "".
+		public static object ConcatenateObject(object Left, object Right)
+		{
+			return Conversions.ToString(Left) + Conversions.ToString(Right);
+		}
+	}
+
+	public static class ProjectData
+	{
+		// VB's Err object is read nowhere in the tool, so there is nothing to record.
+		public static void SetProjectError(Exception ex)
+		{
+		}
+	}
+
+	public static class Utils
+	{
+		public static string GetResourceString(string ResourceKey, params string[] Args)
+		{
+			switch (ResourceKey) {
+				case "WinForms_RecursiveFormCreate":
+					return "A form was used while it was being created.";
+				case "WinForms_SeeInnerException":
+					return string.Format("The form could not be created: {0}", Args);
+				default:
+					return ResourceKey;
+			}
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class StandardModuleAttribute : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class DesignerGeneratedAttribute : Attribute
+	{
+	}
+}
