@@ -67,7 +67,7 @@ namespace SASRegistryRebuildTool
 			executeImport("en");
 			string strNLS;
 			foreach (var strNLSPath in aryNLSDirs) {
-				strNLS = strNLSPath.Substring(strNLSPath.LastIndexOf("\\") + 1);
+				strNLS = Path.GetFileName(strNLSPath);
 				if (Strings.InStr(strNLS, "en", CompareMethod.Binary) <= 0) {
 					executeImport(strNLS);
 				}
@@ -154,7 +154,7 @@ namespace SASRegistryRebuildTool
 				}
 			}
 
-			strSASCmd = "\"" + strSASEXEFilePath + "\"" + " " + "\"" + strSASSaveFile + "\"" + " -setinit " + "-config " + "\"" + strSASCfgFile + "\"" + " -print " + "\"" + strTempDir + "rebuildSASReg.lst\"" + " " + "-log " + "\"" + strSASLogFilePath + "\"" + "-icon -nosplash -nonotes -unbuflog -noautoexec -noterminal -filesync HOST";
+			strSASCmd = "\"" + strSASEXEFilePath + "\"" + " " + "\"" + strSASSaveFile + "\"" + " -setinit " + "-config " + "\"" + strSASCfgFile + "\"" + " -print " + "\"" + strTempDir + "rebuildSASReg.lst\"" + " " + "-log " + "\"" + strSASLogFilePath + "\"" + " -icon -nosplash -nonotes -unbuflog -noautoexec -noterminal -filesync HOST";
 
 			intSasJobExitStatus = Interaction.Shell(strSASCmd, AppWinStyle.MinimizedFocus, true, 180000);
 
