@@ -34,4 +34,17 @@ public class RebuildTests
 		Assert.True(File.Exists(Log(run, "core")));
 		Assert.True(File.Exists(Log(run, "nls/fr")));
 	}
+
+	[Fact]
+	public void WarnsOfAReadOnlyLogForEachImportThenEnds()
+	{
+		var run = new ToolRun();
+		string log = Path.Combine(run.Temp, "sasregbld.log");
+		File.WriteAllText(log, "");
+		File.SetAttributes(log, FileAttributes.ReadOnly);
+		run.Run();
+
+		// English and French are run: a warning each, then the completion message.
+		Assert.Equal(3, run.MessageBoxes);
+	}
 }

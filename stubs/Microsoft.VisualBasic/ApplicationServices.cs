@@ -17,11 +17,16 @@ namespace Microsoft.VisualBasic.ApplicationServices
 		{
 		}
 
-		// Creates the main form and runs the message loop on it; Shutdown is raised when it ends.
+		// Creates the main form and runs the message loop on it; Shutdown is raised when it ends. The form is
+		// shown (its Load run) before the loop: under Mono, a main form closed during Load posts the loop's
+		// quit message at once, and the next message box's own loop takes it, so the main loop never ends.
 		public void Run(string[] commandLine)
 		{
 			OnCreateMainForm();
-			Application.Run(MainForm);
+			MainForm.Show();
+			if (!MainForm.IsDisposed) {
+				Application.Run(MainForm);
+			}
 			if (Shutdown != null) {
 				Shutdown(this, EventArgs.Empty);
 			}
