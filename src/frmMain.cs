@@ -151,6 +151,7 @@ namespace SASRegistryRebuildTool
 				if ((intAttr & FileAttribute.ReadOnly) != 0) {
 					Interaction.MsgBox(strSASLogFilePath + " is read-only. Please remove read-only for the file and retry.", MsgBoxStyle.OkOnly);
 					Close();
+					ProjectData.EndApp();
 				}
 			}
 

@@ -36,7 +36,7 @@ public class RebuildTests
 	}
 
 	[Fact]
-	public void WarnsOfAReadOnlyLogForEachImportThenEnds()
+	public void WarnsOfAReadOnlyLogThenEndsWithoutRunningSas()
 	{
 		var run = new ToolRun();
 		string log = Path.Combine(run.Temp, "sasregbld.log");
@@ -44,7 +44,8 @@ public class RebuildTests
 		File.SetAttributes(log, FileAttributes.ReadOnly);
 		run.Run();
 
-		// English and French are run: a warning each, then the completion message.
-		Assert.Equal(3, run.MessageBoxes);
+		// The warning alone: no completion message, and no log copied into the install.
+		Assert.Equal(1, run.MessageBoxes);
+		Assert.False(File.Exists(Log(run, "core")));
 	}
 }

@@ -26,6 +26,12 @@ namespace Microsoft.VisualBasic.CompilerServices
 		public static void SetProjectError(Exception ex)
 		{
 		}
+
+		// VB's End statement. The tool opens no files with FileOpen, so there are none to close first.
+		public static void EndApp()
+		{
+			Environment.Exit(0);
+		}
 	}
 
 	public static class Utils
