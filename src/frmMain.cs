@@ -76,7 +76,7 @@ namespace SASRegistryRebuildTool
 		}
 
 
-		void executeImport(object strNLSDir)
+		void executeImport(string strNLSDir)
 		{
 			string strSASCmd;
 			string strSASFile;
@@ -105,7 +105,7 @@ namespace SASRegistryRebuildTool
 
 
 
-			if (Strings.InStr(Conversions.ToString(strNLSDir), "en", CompareMethod.Binary) > 0) {
+			if (Strings.InStr(strNLSDir, "en", CompareMethod.Binary) > 0) {
 				if (arySASRegistryFiles.Length == 0) {
 					blnHasFiles = false;
 				}
@@ -116,8 +116,8 @@ namespace SASRegistryRebuildTool
 				}
 			}
 
-			if (Strings.InStr(Conversions.ToString(strNLSDir), "en", CompareMethod.Binary) <= 0) {
-				strDir = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject("nls\\", strNLSDir), "\\sasinst"));
+			if (Strings.InStr(strNLSDir, "en", CompareMethod.Binary) <= 0) {
+				strDir = "nls\\" + strNLSDir + "\\sasinst";
 				if (System.IO.Directory.Exists(strSASRootDir + "\\" + strDir + "\\registry")) {
 					arySASRegFiles = System.IO.Directory.GetFiles(strSASRootDir + "\\" + strDir + "\\registry", "*.sasxreg");
 					if (arySASRegFiles.Length == 0) {
@@ -138,7 +138,7 @@ namespace SASRegistryRebuildTool
 			if (!blnHasFiles) {
 				return;
 			}
-			strSASCfgFile = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(strSASRootDir + "\\nls\\", strNLSDir), "\\sasv9.cfg"));
+			strSASCfgFile = strSASRootDir + "\\nls\\" + strNLSDir + "\\sasv9.cfg";
 
 			strSASEXEFilePath = strSASRootDir + "\\" + "sas.exe";
 

@@ -11,15 +11,6 @@ namespace Microsoft.VisualBasic.CompilerServices
 		}
 	}
 
-	public static class Operators
-	{
-		// VB's & on two objects: their string forms joined, Nothing counting as "".
-		public static object ConcatenateObject(object Left, object Right)
-		{
-			return Conversions.ToString(Left) + Conversions.ToString(Right);
-		}
-	}
-
 	public static class ProjectData
 	{
 		// VB's Err object is read nowhere in the tool, so there is nothing to record.
