@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -198,11 +197,9 @@ namespace SASRegistryRebuildTool
 
 			bool result;
 
-			List<string> listItem = new List<string>();
 			result = false;
 			using (var reader = new StreamReader(strSASLogFilePath)) {
 				var line = reader.ReadLine();
-				bool both = false;
 				while (line != null) {
 					if (Strings.InStr(line, keyword, CompareMethod.Binary) > 0) {
 						result = true;
