@@ -80,7 +80,7 @@ namespace SASRegistryRebuildTool
 			string strSASCmd;
 			string strSASFile;
 			string strSASSaveFile;
-			string strSASRegInFile;
+			string strSASLogFile;
 			string[] arySASRegFiles;
 			string strSASEXEFilePath;
 			string strDir;
@@ -91,7 +91,7 @@ namespace SASRegistryRebuildTool
 
 			string strTempDir = Path.GetTempPath();
 			strSASFile = "sasregbld.sas";
-			strSASRegInFile = "sasregbld.log";
+			strSASLogFile = "sasregbld.log";
 
 			strSASSaveFile = strTempDir + strSASFile;
 			blnHasFiles = true;
@@ -143,7 +143,7 @@ namespace SASRegistryRebuildTool
 
 			blnHasError = false;
 
-			strSASLogFilePath = strTempDir + strSASRegInFile;
+			strSASLogFilePath = strTempDir + strSASLogFile;
 
 			if (System.IO.File.Exists(strSASLogFilePath)) {
 				FileAttribute intAttr = (FileAttribute)System.IO.File.GetAttributes(strSASLogFilePath);
@@ -163,12 +163,12 @@ namespace SASRegistryRebuildTool
 					System.IO.Directory.CreateDirectory(strSASRootDir + "\\" + strDir);
 				}
 
-				strSASLogCopyPath = strSASRootDir + "\\" + strDir + "\\" + strSASRegInFile;
+				strSASLogCopyPath = strSASRootDir + "\\" + strDir + "\\" + strSASLogFile;
 				if (System.IO.File.Exists(strSASLogCopyPath)) {
 					System.IO.File.Delete(strSASLogCopyPath);
 				}
 
-				System.IO.File.Copy(strSASLogFilePath, strSASRootDir + "\\" + strDir + "\\" + strSASRegInFile);
+				System.IO.File.Copy(strSASLogFilePath, strSASRootDir + "\\" + strDir + "\\" + strSASLogFile);
 			}
 
 
